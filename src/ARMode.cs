@@ -72,6 +72,7 @@ public class ARMode : MonoBehaviour
         Panel2.SetActive(false);
         // Stored as the string "true"; readers must compare the same text.
         PlayerPrefs.SetString("landscape", "true");
+        StartCoroutine(change_screenorient());
     }
     IEnumerator change_screenorient()
     {

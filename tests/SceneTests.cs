@@ -38,4 +38,209 @@ public class SceneTests
 		Assert.False (Working.panel1.activeSelf);
 		Assert.False (PlayerPrefs.HasKey ("second_time"));
 	}
+
+	[Fact]
+	public void SceneStart_AfterASecond_DestroysTheSplashCamera_ShowsUI_AndHidesAR ()
+	{
+		Load ();
+		Player.Run (0.9f);
+		Assert.True (Working.splashCamera);
+		Player.Run (0.2f);
+		Assert.False (Working.splashCamera);
+		Assert.True (Working.UI.activeSelf);
+		Assert.False (Working.AR.activeSelf);
+	}
+
+	[Fact]
+	public void SceneStart_AfterHome_ShowsPanel2_AndDeletesTheFlag ()
+	{
+		Load ();
+		PlayerPrefs.SetString ("HomePressed", "true");
+		Load ();
+		Player.Run (1.1f);
+		Assert.True (Working.panel2.activeSelf);
+		Assert.False (Working.panel1.activeSelf);
+		Assert.False (PlayerPrefs.HasKey ("HomePressed"));
+	}
+
+	[Fact]
+	public void SceneStart_OnRestart_RunsDiscover_HidesTheMenu_AndTurnsToLandscapeASecondLater ()
+	{
+		PlayerPrefs.SetString ("restart", "true");
+		Load ();
+		Player.Run (1.1f);
+		Assert.True (Working.AR.activeSelf);
+		Assert.True (Working.UI.activeSelf);
+		Assert.False (Working.UI.transform.Find ("ui").gameObject.activeSelf);
+		Assert.False (Working.panel1.activeSelf || Working.panel2.activeSelf);
+		Assert.False (PlayerPrefs.HasKey ("restart"));
+		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
+		Player.Run (1f);
+		Assert.Equal (ScreenOrientation.LandscapeLeft, Screen.orientation);
+		Assert.False (PlayerPrefs.HasKey ("landscape"));
+		Player.Run (2f);
+		Player.TurnDevice (ScreenOrientation.Portrait);
+		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
+	}
+
+	static void Swipe (float from, float to)
+	{
+		Player.Touch (new Touch { position = new Vector2 (from, 0), phase = TouchPhase.Began });
+		Player.Frame ();
+		Player.Touch (new Touch { position = new Vector2 (to, 0), phase = TouchPhase.Ended });
+		Player.Run (0.6f);
+	}
+
+	static float[] Pages () => new[] { Working.pager.tex1.transform.localPosition.x, Working.pager.tex2.transform.localPosition.x, Working.pager.tex3.transform.localPosition.x };
+
+	[Fact]
+	public void Pager_SwipesMoveThePagesBy450UpToMinus900AndBack_AndSkipResetsThemAndShowsTheMenu ()
+	{
+		Load ();
+		Swipe (400, 100);
+		Assert.Equal (new[] { -450f, 0f, 450f }, Pages ());
+		Swipe (400, 100);
+		Swipe (400, 100);
+		Assert.Equal (new[] { -900f, -450f, 0f }, Pages ());
+		Swipe (100, 400);
+		Assert.Equal (-450f, Pages () [0]);
+		Swipe (100, 400);
+		Swipe (100, 400);
+		Assert.Equal (new[] { 0f, 450f, 900f }, Pages ());
+		Swipe (400, 100);
+		Working.pager.OnSkip_click ();
+		Assert.Equal (new[] { 0f, 450f, 900f }, Pages ());
+		Assert.False (Working.panel1.activeSelf);
+		Assert.True (Working.panel2.activeSelf);
+	}
+
+	[Fact]
+	public void Pager_IgnoresAShortSwipe_AndOneDuringTheMove ()
+	{
+		Load ();
+		Swipe (400, 350);
+		Assert.Equal (0f, Pages () [0]);
+		Player.Touch (new Touch { position = new Vector2 (400, 0), phase = TouchPhase.Began });
+		Player.Frame ();
+		Player.Touch (new Touch { position = new Vector2 (100, 0), phase = TouchPhase.Ended });
+		Player.Frame ();
+		Swipe (400, 100);
+		Assert.Equal (-450f, Pages () [0]);
+	}
+
+	[Fact]
+	public void Discover_ShowsAR_SavesLandscape_AndTurnsToLandscapeThreeSecondsLater ()
+	{
+		Working.Build ();
+		Working.AR.SetActive (false);
+		Player.Run (1f);
+		Assert.Equal (CameraClearFlags.Skybox, Working.uicam.GetComponent<Camera> ().clearFlags);
+		Working.pager.OnSkip_click ();
+		Working.arMode.Ondiscover_click ();
+		Player.Run (2.9f);
+		Assert.True (Working.AR.activeSelf);
+		Assert.False (Working.panel2.activeSelf);
+		Assert.Equal ("true", PlayerPrefs.GetString ("landscape"));
+		Assert.Equal (CameraClearFlags.Depth, Working.uicam.GetComponent<Camera> ().clearFlags);
+		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
+		Assert.True (Working.msgbox.activeSelf);
+		Player.Run (0.2f);
+		Assert.Equal (ScreenOrientation.LandscapeLeft, Screen.orientation);
+		Assert.False (Working.msgbox.activeSelf);
+		Player.TurnDevice (ScreenOrientation.Portrait);
+		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
+	}
+
+	[Fact]
+	public void HomeReloadsTheSceneAndSavesTheFlag_AndEscapeQuits ()
+	{
+		Load ();
+		Player.Run (1f);
+		var before = Working.panel1;
+		Working.arMode.onHomeClick ();
+		Player.Frame ();
+		Assert.False (before);
+		Assert.Equal ("true", PlayerPrefs.GetString ("HomePressed"));
+		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
+		Player.Key (KeyCode.Escape);
+		Player.Frame ();
+		Assert.True (Player.quit);
+	}
+
+	[Fact]
+	public void Save_WritesTheMarkerPicture_AndShowsTheLabelForThreeSeconds ()
+	{
+		Load ();
+		Player.Run (1f);
+		string path = System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyPictures, System.Environment.SpecialFolderOption.DoNotVerify), "jpg", "Demo Marker.jpg");
+		System.IO.File.Delete (path);
+		Working.menu.OnSaveImagePress ();
+		Assert.Equal (new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, System.IO.File.ReadAllBytes (path));
+		Assert.True (Working.menu.saveimage_lbl.activeSelf);
+		Player.Run (3.1f);
+		Assert.False (Working.menu.saveimage_lbl.activeSelf);
+
+		Working.UI.SetActive (false);
+		Working.menu.OnSaveImagePress ();
+		Assert.False (Working.menu.saveimage_lbl.activeSelf);
+	}
+
+	[Fact]
+	public void NotSure_Expands_IgnoresATapDuringTheTween_ThenCollapses ()
+	{
+		Load ();
+		var button = Working.menu.notSure_btn.transform;
+		Working.menu.OnNotSure ();
+		Player.Run (0.2f);
+		Working.menu.OnNotSure ();
+		Player.Run (1f);
+		Assert.Equal (44f, button.parent.localPosition.y);
+		Assert.Equal (2.33528f, button.localScale.y);
+		Assert.Equal (-180f, Working.menu.arrow.transform.localEulerAngles.z);
+		Working.menu.OnNotSure ();
+		Player.Run (1.1f);
+		Assert.Equal (-30f, button.parent.localPosition.y);
+		Assert.Equal (0f, button.localScale.y);
+		Assert.Equal (0f, Working.menu.arrow.transform.localEulerAngles.z);
+	}
+
+	[Fact]
+	public void Links_OpenTheirPages ()
+	{
+		Load ();
+		Working.menu.OnDiveInDeeper ();
+		Assert.Equal ("https://product-insights.example", Player.url);
+		Working.menu.OnTermOfUse ();
+		Assert.Equal ("https://product-insights.example/#/terms", Player.url);
+		Working.menu.OnPrivacyPolicy ();
+		Assert.Equal ("https://product-insights.example/#/privacy", Player.url);
+		Working.menu.OnCookies ();
+		Assert.Equal ("https://product-insights.example/#/cookies", Player.url);
+	}
+
+	[Fact]
+	public void Focus_IsContinuousAutofocus ()
+	{
+		Load ();
+		Assert.Equal (Vuforia.CameraDevice.FocusMode.FOCUS_MODE_CONTINUOUSAUTO, Vuforia.CameraDevice.Instance.focusMode);
+	}
+
+	[Fact]
+	public void Focus_FallsBackToNormal_AndLogsWithoutVuforia ()
+	{
+		Load ();
+		Vuforia.CameraDevice.Instance.unsupported.Add (Vuforia.CameraDevice.FocusMode.FOCUS_MODE_CONTINUOUSAUTO);
+		Load ();
+		Vuforia.CameraDevice.Instance.unsupported.Clear ();
+		Assert.Equal (Vuforia.CameraDevice.FocusMode.FOCUS_MODE_NORMAL, Vuforia.CameraDevice.Instance.focusMode);
+
+		Player.Reset ();
+		new GameObject ("camera").AddComponent<FocusMode> ();
+		var log = new System.IO.StringWriter ();
+		var console = System.Console.Out;
+		System.Console.SetOut (log);
+		Player.Frame ();
+		System.Console.SetOut (console);
+		Assert.Contains ("Failed to find QCARBehaviour", log.ToString ());
+	}
 }
