@@ -1,6 +1,9 @@
 // The jobs of the scene "working", through the scene as the start builds it (example/Working.cs) and the
 // stand-in player's frames.
+using System;
+using System.IO;
 using UnityEngine;
+using Vuforia;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -54,11 +57,10 @@ public class SceneTests
 	[Fact]
 	public void SceneStart_AfterHome_ShowsPanel2_AndDeletesTheFlag ()
 	{
-		Load ();
 		PlayerPrefs.SetString ("HomePressed", "true");
 		Load ();
 		Player.Run (1.1f);
-		Assert.True (Working.panel2.activeSelf);
+		Assert.True (Working.UI.activeSelf && Working.panel2.activeSelf);
 		Assert.False (Working.panel1.activeSelf);
 		Assert.False (PlayerPrefs.HasKey ("HomePressed"));
 	}
@@ -78,17 +80,14 @@ public class SceneTests
 		Player.Run (1f);
 		Assert.Equal (ScreenOrientation.LandscapeLeft, Screen.orientation);
 		Assert.False (PlayerPrefs.HasKey ("landscape"));
-		Player.Run (2f);
-		Player.TurnDevice (ScreenOrientation.Portrait);
-		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
 	}
 
-	static void Swipe (float from, float to)
+	static void Swipe (float from, float to, float wait = 0.6f)
 	{
 		Player.Touch (new Touch { position = new Vector2 (from, 0), phase = TouchPhase.Began });
 		Player.Frame ();
 		Player.Touch (new Touch { position = new Vector2 (to, 0), phase = TouchPhase.Ended });
-		Player.Run (0.6f);
+		Player.Run (wait);
 	}
 
 	static float[] Pages () => new[] { Working.pager.tex1.transform.localPosition.x, Working.pager.tex2.transform.localPosition.x, Working.pager.tex3.transform.localPosition.x };
@@ -108,6 +107,7 @@ public class SceneTests
 		Swipe (100, 400);
 		Assert.Equal (new[] { 0f, 450f, 900f }, Pages ());
 		Swipe (400, 100);
+		Assert.Equal (new[] { -450f, 0f, 450f }, Pages ());
 		Working.pager.OnSkip_click ();
 		Assert.Equal (new[] { 0f, 450f, 900f }, Pages ());
 		Assert.False (Working.panel1.activeSelf);
@@ -120,10 +120,7 @@ public class SceneTests
 		Load ();
 		Swipe (400, 350);
 		Assert.Equal (0f, Pages () [0]);
-		Player.Touch (new Touch { position = new Vector2 (400, 0), phase = TouchPhase.Began });
-		Player.Frame ();
-		Player.Touch (new Touch { position = new Vector2 (100, 0), phase = TouchPhase.Ended });
-		Player.Frame ();
+		Swipe (400, 100, 0.05f);
 		Swipe (400, 100);
 		Assert.Equal (-450f, Pages () [0]);
 	}
@@ -135,6 +132,9 @@ public class SceneTests
 		Working.AR.SetActive (false);
 		Player.Run (1f);
 		Assert.Equal (CameraClearFlags.Skybox, Working.uicam.GetComponent<Camera> ().clearFlags);
+		Screen.orientation = ScreenOrientation.LandscapeLeft;
+		Player.Frame ();
+		Assert.Equal (ScreenOrientation.Portrait, Screen.orientation);
 		Working.pager.OnSkip_click ();
 		Working.arMode.Ondiscover_click ();
 		Player.Run (2.9f);
@@ -157,6 +157,7 @@ public class SceneTests
 		Load ();
 		Player.Run (1f);
 		var before = Working.panel1;
+		Screen.orientation = ScreenOrientation.LandscapeLeft;
 		Working.arMode.onHomeClick ();
 		Player.Frame ();
 		Assert.False (before);
@@ -172,10 +173,10 @@ public class SceneTests
 	{
 		Load ();
 		Player.Run (1f);
-		string path = System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyPictures, System.Environment.SpecialFolderOption.DoNotVerify), "jpg", "Demo Marker.jpg");
-		System.IO.File.Delete (path);
+		string path = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.MyPictures, Environment.SpecialFolderOption.DoNotVerify), "jpg", "Demo Marker.jpg");
+		File.Delete (path);
 		Working.menu.OnSaveImagePress ();
-		Assert.Equal (new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, System.IO.File.ReadAllBytes (path));
+		Assert.Equal (new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, File.ReadAllBytes (path));
 		Assert.True (Working.menu.saveimage_lbl.activeSelf);
 		Player.Run (3.1f);
 		Assert.False (Working.menu.saveimage_lbl.activeSelf);
@@ -222,25 +223,25 @@ public class SceneTests
 	public void Focus_IsContinuousAutofocus ()
 	{
 		Load ();
-		Assert.Equal (Vuforia.CameraDevice.FocusMode.FOCUS_MODE_CONTINUOUSAUTO, Vuforia.CameraDevice.Instance.focusMode);
+		Assert.Equal (CameraDevice.FocusMode.FOCUS_MODE_CONTINUOUSAUTO, CameraDevice.Instance.focusMode);
 	}
 
 	[Fact]
 	public void Focus_FallsBackToNormal_AndLogsWithoutVuforia ()
 	{
 		Load ();
-		Vuforia.CameraDevice.Instance.unsupported.Add (Vuforia.CameraDevice.FocusMode.FOCUS_MODE_CONTINUOUSAUTO);
+		CameraDevice.Instance.unsupported.Add (CameraDevice.FocusMode.FOCUS_MODE_CONTINUOUSAUTO);
 		Load ();
-		Vuforia.CameraDevice.Instance.unsupported.Clear ();
-		Assert.Equal (Vuforia.CameraDevice.FocusMode.FOCUS_MODE_NORMAL, Vuforia.CameraDevice.Instance.focusMode);
+		CameraDevice.Instance.unsupported.Clear ();
+		Assert.Equal (CameraDevice.FocusMode.FOCUS_MODE_NORMAL, CameraDevice.Instance.focusMode);
 
 		Player.Reset ();
 		new GameObject ("camera").AddComponent<FocusMode> ();
-		var log = new System.IO.StringWriter ();
-		var console = System.Console.Out;
-		System.Console.SetOut (log);
+		var log = new StringWriter ();
+		var console = Console.Out;
+		Console.SetOut (log);
 		Player.Frame ();
-		System.Console.SetOut (console);
+		Console.SetOut (console);
 		Assert.Contains ("Failed to find QCARBehaviour", log.ToString ());
 	}
 }
