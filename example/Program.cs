@@ -31,7 +31,7 @@ foreach (var word in args) {
 	Console.WriteLine ("> " + word);
 	tap ();
 	Player.Run (1);
-	Console.WriteLine ($"  panel1 {On (Working.panel1)}, panel2 {On (Working.panel2)}, UI {On (Working.UI)}, AR {On (Working.AR)}, msgbox {On (Working.msgbox)}; {Screen.orientation}; url {Player.url}");
+	Console.WriteLine ($"  panel1 {On (Working.panel1)}, panel2 {On (Working.panel2)}, UI {On (Working.UI)}, AR {On (Working.AR)}, msgbox {On (Working.msgbox)}; {Screen.orientation}; url {Player.url ?? "none"}");
 }
 if (Player.quit)
 	Console.WriteLine ("the player has quit");
