@@ -10,8 +10,8 @@ foreach (var word in args) {
 	if (Player.quit)
 		break;
 	Action tap = word switch {
-		"swipe-left" => () => Swipe (400, 100),
-		"swipe-right" => () => Swipe (100, 400),
+		"swipe-left" => () => Working.Swipe (400, 100),
+		"swipe-right" => () => Working.Swipe (100, 400),
 		"skip" => Working.pager.OnSkip_click,
 		"discover" => Working.arMode.Ondiscover_click,
 		"save" => Working.menu.OnSaveImagePress,
@@ -37,11 +37,3 @@ if (Player.quit)
 	Console.WriteLine ("the player has quit");
 
 static string On (GameObject go) => go.activeSelf ? "on" : "off";
-
-// A touch that begins at one x and ends, a frame later, at another.
-static void Swipe (float from, float to)
-{
-	Player.Touch (new Touch { position = new Vector2 (from, 0), phase = TouchPhase.Began });
-	Player.Frame ();
-	Player.Touch (new Touch { position = new Vector2 (to, 0), phase = TouchPhase.Ended });
-}

@@ -72,4 +72,12 @@ public static class Working
 		launch.panel2 = panel2;
 		main.SetActive (true);
 	}
+
+	/// <summary>A user's swipe: a touch that begins at one x and ends, a frame later, at another.</summary>
+	public static void Swipe (float from, float to)
+	{
+		Player.Touch (new Touch { position = new Vector2 (from, 0), phase = TouchPhase.Began });
+		Player.Frame ();
+		Player.Touch (new Touch { position = new Vector2 (to, 0), phase = TouchPhase.Ended });
+	}
 }

@@ -84,9 +84,7 @@ public class SceneTests
 
 	static void Swipe (float from, float to, float wait = 0.6f)
 	{
-		Player.Touch (new Touch { position = new Vector2 (from, 0), phase = TouchPhase.Began });
-		Player.Frame ();
-		Player.Touch (new Touch { position = new Vector2 (to, 0), phase = TouchPhase.Ended });
+		Working.Swipe (from, to);
 		Player.Run (wait);
 	}
 
