@@ -304,14 +304,19 @@ namespace UnityEngine
 		/// <summary>Ends the scene and clears the input, the screen and the flags, as a new start of the player.</summary>
 		public static void Reset ()
 		{
-			foreach (var go in objects.ToArray ())
-				Object.DestroyImmediate (go);
-			routines.Clear ();
+			EndScene ();
 			level = url = null;
 			quit = false;
 			Screen.display = Screen.mode = ScreenOrientation.Portrait;
 			Input.next = new Touch[0];
 			Input.nextKey = null;
+		}
+
+		// Destroying the scene's objects also ends their coroutines.
+		static void EndScene ()
+		{
+			foreach (var go in objects.ToArray ())
+				Object.DestroyImmediate (go);
 		}
 
 		public static void Run (float seconds)
@@ -325,8 +330,7 @@ namespace UnityEngine
 			if (quit)
 				return;
 			if (level != null) {
-				foreach (var go in objects.ToArray ())
-					Object.DestroyImmediate (go);
+				EndScene ();
 				var builder = builders [level];
 				level = null;
 				builder ();
