@@ -15,17 +15,19 @@ public class opacity_transition_part5 : MonoBehaviour {
 	void OnEnable ()
 	{
 		transp = mat.GetFloat ("_Transparency");
+		start = false;
 	}
 
 	// Update is called once per frame
 	void Update ()
 	{
-		// Fades by 0.01 per frame, about 100 frames from 1.0, then shows both sprites.
+		// Fades by 0.01 per frame, about 100 frames from 1.0, then shows both sprites once per enable.
 		if (transp > 0f) {
 			transp -= 0.01f;
 			mat.SetFloat ("_Transparency", transp);
 		}
 		else if (start == false) {
+			start = true;
 			bg_sprite.SetActive (true);
 			front_sprite.SetActive (true);
 		}
