@@ -53,8 +53,8 @@ public class ARMode : MonoBehaviour
             {
                 uicam.GetComponent<Camera>().clearFlags = CameraClearFlags.Depth;
             }
-            // Portrait, as forced above while a panel is active, shows the rotate message; other
-            // orientations leave it unchanged.
+            // Portrait, as forced above while a panel is active, shows the rotate message and
+            // LandscapeLeft hides it; other orientations leave it unchanged.
             if (currentOrientation == ScreenOrientation.Portrait)
             {
                 msgbox.SetActive(true);
