@@ -172,7 +172,8 @@ public class SceneTests
 		Load ();
 		Player.Run (1f);
 		string path = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.MyPictures, Environment.SpecialFolderOption.DoNotVerify), "jpg", "Demo Marker.jpg");
-		File.Delete (path);
+		if (File.Exists (path))
+			File.Delete (path);
 		Working.menu.OnSaveImagePress ();
 		Assert.Equal (new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, File.ReadAllBytes (path));
 		Assert.True (Working.menu.saveimage_lbl.activeSelf);
